@@ -33,7 +33,7 @@ public class IconSkillController : MonoBehaviour
         // runs.
         GetComponent<BoxCollider>().enabled = false;
         clipSkill.gameObject.SetActive(true);
-        while (t < _time)
+        for (int step = 0; step < 100; step++)
         {
             // The cooldown runs in 100 steps; with a 5 second cooldown each step waits 0.05 s and
             // the countdown drops by 0.05.
