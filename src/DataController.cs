@@ -1,0 +1,5 @@
+public class DataController
+{
+    // Seconds, by player and skill.
+    public static float[][] timeCoolDown = { new float[] { 5, 8 }, new float[] { 4, 6 } };
+}
