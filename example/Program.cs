@@ -27,8 +27,8 @@ Debug.Log("Icon: " + skill.GetComponent<tk2dSprite>().spriteName);
 
 Input.touches = new[]
 {
-    new Touch(new(50, 50), TouchPhase.Stationary),
-    new Touch(new(250, 50), TouchPhase.Moved),
+    new Touch(new(50, 50), TouchPhase.Began),
+    new Touch(new(250, 50), TouchPhase.Stationary),
     new Touch(new(250, 50), TouchPhase.Ended),
     new Touch(new(450, 50), TouchPhase.Ended)
 };

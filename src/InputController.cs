@@ -12,9 +12,9 @@ public class InputController : MonoBehaviour
                 RaycastHit hit;
                 // The ray is built once per touch and reused by both phase checks.
                 Ray raycast = Camera.main.ScreenPointToRay(Input.touches[i].position);
-                // A touch is reported only while held still or when lifted; touches that are
-                // moving or just beginning are ignored.
-                if (Input.touches[i].phase == TouchPhase.Stationary)
+                // A touch is reported only when it begins or is lifted; touches that are moving or
+                // held still are ignored.
+                if (Input.touches[i].phase == TouchPhase.Began)
                 {
                     // Only colliders within 100 units of the camera count as hits; farther buttons
                     // log as null.

@@ -28,7 +28,7 @@ public class ExampleTests
     }
 
     [Fact]
-    public void UpdateLogsStillAndLiftedTouchesOnButtonsWithinReach()
+    public void UpdateLogsBegunAndLiftedTouchesOnButtonsWithinReach()
     {
         Assert.Contains("\nBegan attack\nEnded move\nEnded null\n", output);
     }
