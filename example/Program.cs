@@ -35,7 +35,7 @@ Input.touches = new[]
 input.SendMessage("Update");
 
 skill.UseSkill();
-foreach (float seconds in new[] { 0, 2.01f, 2 })
+foreach (float seconds in new[] { 0, 2.51f, 2.5f })
 {
     MonoBehaviour.Advance(seconds);
     Debug.Log($"Overlay clip {skill.clipSkill.ClipRect.y:0.00}, shown {skill.clipSkill.gameObject.activeSelf}; button enabled {skillButton.enabled}");

@@ -1,5 +1,5 @@
 public class DataController
 {
     // Seconds, by player and skill.
-    public static float[][] timeCoolDown = { new float[] { 5, 8 }, new float[] { 4, 6 } };
+    public static float[][] timeCoolDown = { new float[] { 4, 8 }, new float[] { 5, 6 } };
 }

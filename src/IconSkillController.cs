@@ -39,7 +39,7 @@ public class IconSkillController : MonoBehaviour
             // the countdown drops by 0.05.
             yield return new WaitForSeconds(_time / 100);
             t += (_time / 100);
-            t2 -= (_time / 100);
+            t2 = _time - (step + 1) * _time / 100;
             // The clip origin moves from 0 down to -1, so after 2.5 of 5 seconds half the overlay
             // is clipped away.
             clipSkill.ClipRect = new Rect(0, (-1 * t) / _time, 1, 1);

@@ -22,8 +22,8 @@ public class ExampleTests
     [Fact]
     public void CooldownDisablesTheButtonAndCountsDownInHundredSteps()
     {
-        Assert.Contains("\n4\nOverlay clip 0.00, shown True; button enabled False\n", output);
-        Assert.Contains("\n2\nOverlay clip -0.50, shown True; button enabled False\n", output);
+        Assert.Contains("\n5\nOverlay clip 0.00, shown True; button enabled False\n", output);
+        Assert.Contains("\n2.5\nOverlay clip -0.50, shown True; button enabled False\n", output);
         Assert.Contains("\n0\nOverlay clip -1.00, shown False; button enabled True\n", output);
     }
 
