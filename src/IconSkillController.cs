@@ -27,8 +27,8 @@ public class IconSkillController : MonoBehaviour
     }
     IEnumerator CooldownBox(float _time)
     {
-        float t = 0;
-        float t2 = _time;
+        float elapsed = 0;
+        float remaining = _time;
         // Disabling the collider keeps touches from starting a second cooldown while this one
         // runs.
         GetComponent<BoxCollider>().enabled = false;
@@ -38,12 +38,12 @@ public class IconSkillController : MonoBehaviour
             // The cooldown runs in 100 steps; with a 5 second cooldown each step waits 0.05 s and
             // the countdown drops by 0.05.
             yield return new WaitForSeconds(_time / 100);
-            t += (_time / 100);
-            t2 = _time - (step + 1) * _time / 100;
+            elapsed += (_time / 100);
+            remaining = _time - (step + 1) * _time / 100;
             // The clip origin moves from 0 down to -1, so after 2.5 of 5 seconds half the overlay
             // is clipped away.
-            clipSkill.ClipRect = new Rect(0, (-1 * t) / _time, 1, 1);
-            textmeshNumber.text = System.Math.Round(t2, 1).ToString();
+            clipSkill.ClipRect = new Rect(0, (-1 * elapsed) / _time, 1, 1);
+            textmeshNumber.text = System.Math.Round(remaining, 1).ToString();
             textmeshNumber.Commit();
         }
         clipSkill.gameObject.SetActive(false);
